@@ -16,8 +16,9 @@ namespace Controls
         /// </summary>
         public LexTreeView()
         {
-            // Only the selection handler is attached here.
+            // The selection and keyboard-focus handlers are attached here.
             SelectedItemChanged += new RoutedPropertyChangedEventHandler<object>(LexTreeView_SelectedItemChanged);
+            IsKeyboardFocusedChanged += new DependencyPropertyChangedEventHandler(LexTreeView_IsKeyboardFocusedChanged);
         }
 
         /// <summary>
