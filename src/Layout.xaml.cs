@@ -84,9 +84,10 @@ namespace Controls
 
             set
             {
-                // A plain field. Setting it does not update LayoutContentProperty, but the
-                // property callback copies changes into this field.
+                // Sets the field and LayoutContentProperty, which the XAML binds to. The property
+                // callback copies changes into this field.
                 layoutContent_ = value;
+                SetValue(LayoutContentProperty, value);
             }
         }
 
