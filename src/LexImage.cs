@@ -95,13 +95,14 @@ namespace Controls
                 try
                 {
                     string filename = Directory.GetCurrentDirectory() + "\\" + imageFile_;
-                    // A failed load is swallowed, and Source keeps its previous image.
+                    // A failed load is swallowed and clears Source, so no earlier image stays.
                     Source = new BitmapImage(new Uri(filename,
                         UriKind.RelativeOrAbsolute));
                 }
                 catch (Exception)
                 {
                     // Exception, to generate in case the image source is incorrect.
+                    Source = null;
                 }
             }
         }

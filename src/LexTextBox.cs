@@ -57,8 +57,11 @@ namespace Controls
         {
             // This check runs only at load. If the text fits, no scroll handler is attached and
             // IsContentScrollable becomes false. Text added later changes neither of these.
+            // A handler from an earlier load is removed first, so it is attached only once.
             if (ExtentHeight > ViewportHeight)
             {
+                RemoveHandler(ScrollViewer.ScrollChangedEvent,
+                    new ScrollChangedEventHandler(OnScrollChanged));
                 AddHandler(ScrollViewer.ScrollChangedEvent,
                     new ScrollChangedEventHandler(OnScrollChanged));
             }

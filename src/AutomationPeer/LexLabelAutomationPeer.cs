@@ -46,8 +46,9 @@ namespace Controls.AutomationPeer
                 strAccessKey = txt.AccessKey.ToString();
             }
 
-            // An empty key falls back to the base peer's access key.
-            return (strAccessKey.Length > 0) ? strAccessKey : base.GetAccessKeyCore();
+            // An empty key, or the null char AccessText gives when the text has no marker, falls
+            // back to the base peer's access key.
+            return (strAccessKey.Length > 0 && strAccessKey[0] != '\0') ? strAccessKey : base.GetAccessKeyCore();
         }
 
         /// <summary>
