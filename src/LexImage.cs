@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
 namespace Controls
@@ -23,7 +22,7 @@ namespace Controls
         /// The file name starts as null, which concatenates as empty, so the path is the working
         /// folder plus a trailing backslash.
         /// </summary>
-        private string imageFile_ = default(string);
+        private string imageFile_;
         /// <summary>
         /// SourceURL starts empty, so Loaded reloads from the working folder unless a URL is
         /// assigned first.
@@ -57,10 +56,7 @@ namespace Controls
                     BitmapImage bitImg = new BitmapImage(new Uri(filename,
                         UriKind.RelativeOrAbsolute));
 
-                    ImageSource bitImg1;
-                    bitImg1 = bitImg;
                     Source = bitImg;
-                    Source = bitImg1;
                 }
             }
             catch (Exception)
