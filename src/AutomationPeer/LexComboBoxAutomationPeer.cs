@@ -29,10 +29,9 @@ namespace Controls.AutomationPeer
         /// <returns>combobox name string.</returns>
         protected override string GetNameCore()
         {
-            string comboName = "";
             // The automation name is always the element's Name. An unnamed combo box reports an
             // empty name, with no fallback to the base peer.
-            comboName = OwnerControl.Name.ToString();
+            string comboName = OwnerControl.Name.ToString();
             return comboName;
         }
     }

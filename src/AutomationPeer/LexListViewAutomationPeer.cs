@@ -29,10 +29,9 @@ namespace Controls.AutomationPeer
         /// <returns>listview name string.</returns>
         protected override string GetNameCore()
         {
-            string lstName = "";
             // The automation name is always the element's Name. An unnamed list view reports an
             // empty name rather than the base peer's name.
-            lstName = OwnerControl.Name.ToString();
+            string lstName = OwnerControl.Name.ToString();
             return lstName;
         }
     }

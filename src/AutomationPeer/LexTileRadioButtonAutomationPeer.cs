@@ -29,10 +29,9 @@ namespace Controls.AutomationPeer
         /// <returns>TileRadioButton name string.</returns>
         protected override string GetNameCore()
         {
-            string tileName = "";
             // The automation name is always the element's Name. An unnamed tile reports an empty
             // name, with no fallback.
-            tileName = OwnerControl.Name.ToString();
+            string tileName = OwnerControl.Name.ToString();
             return tileName;
         }
     }
