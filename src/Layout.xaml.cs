@@ -58,11 +58,11 @@ namespace Controls
                 ImageBrush imgBg = new ImageBrush();
                 try
                 {
-                    System.Windows.Media.Imaging.BitmapImage bc = new 
+                    System.Windows.Media.Imaging.BitmapImage backgroundBitmap = new 
                         System.Windows.Media.Imaging.BitmapImage(new System.Uri(System.IO.Directory.GetCurrentDirectory() +
                         "\\" + backgroundImage_,
                         System.UriKind.Absolute));
-                    imgBg.ImageSource = bc;
+                    imgBg.ImageSource = backgroundBitmap;
                 }
                 catch (System.Exception)
                 {
